@@ -164,7 +164,7 @@ namespace TimeTrax_2_3
         public bool WriteToFile()
         {
             string TarNewLine = Environment.NewLine;
-            string OutXml = "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>" + TarNewLine;
+            string OutXml = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + TarNewLine;
             OutXml = OutXml + "<TimeTrax>" + TarNewLine;
             OutXml = OutXml + "\t<project name=\"" + System.Security.SecurityElement.Escape(this.ProjectName) + "\">" + TarNewLine;
             OutXml += Tasks.ToXML();

@@ -146,7 +146,7 @@ namespace TimeTrax_2_3
             {
                 foreach (KeyValuePair<int, string> t in Tasks)
                 {
-                    buffer += ("\t\t\t<task id=\"" + t.Key + "\" name=\"" + t.Value + "\" />" + lb);
+                    buffer += ("\t\t\t<task id=\"" + t.Key + "\" name=\"" + System.Security.SecurityElement.Escape(t.Value) + "\" />" + lb);
                 }
             }
             buffer += "\t\t</tasks>" + lb;
