@@ -179,9 +179,10 @@ namespace TimeTrax_2_3
 
             try
             {
-                TextWriter tw = new StreamWriter(FileName);
-                tw.Write(OutXml);
-                tw.Close();
+                using (TextWriter tw = new StreamWriter(FileName))
+                {
+                    tw.Write(OutXml);
+                }
             }
             catch (Exception e)
             {
@@ -208,12 +209,13 @@ namespace TimeTrax_2_3
 
         public void ClearProject()
         {
-            // CurrentEntry and CurrentTask are not reset here.
             ProjectName = string.Empty;
             Tasks = new TasksList();
             FileName = string.Empty;
             Entries = new List<Entry>();
+            CurrentEntry = new Entry();
             CurrentTimeTrack = new TimeTrack();
+            CurrentTask = new KeyValuePair<int, string>(0, "Default");
         }
 
         /// <summary>

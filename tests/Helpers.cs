@@ -29,7 +29,6 @@ namespace TimeTrax_2_3.Tests
             string file = TempFile();
             File.WriteAllText(file, xml);
             Project.Instance.ClearProject();
-            Project.Instance.SetCurrentTask("Default");
             Project.Instance.SetFileName(file);
             Project.Instance.ReadFromFile();
         }

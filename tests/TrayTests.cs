@@ -59,6 +59,22 @@ namespace TimeTrax_2_3.Tests
         }
 
         [Fact]
+        public void OpeningAnotherProjectWhileTimingLeavesTheOldTracksBehind()
+        {
+            Load(TwoTasks);
+            SysTrayNotification tray = new SysTrayNotification();
+            tray.StartTiming(null, EventArgs.Empty);
+            tray.TaskMenuChange(Field<MenuItem>(tray, "TasksMenu").MenuItems[2], EventArgs.Empty);
+            Load(TwoTasks.Replace("Kitchen", "Garden"));
+            tray.StartTiming(null, EventArgs.Empty);
+            tray.StopTiming(null, EventArgs.Empty);
+
+            XmlNodeList tracks = Saved(Field<string>(Project.Instance, "FileName")).SelectNodes("//entry/track");
+            Assert.Single(tracks);
+            Assert.Equal("0", tracks[0].Attributes["taskid"].Value);
+        }
+
+        [Fact]
         public void NewProjectFormReplacesTheOpenProjectAndWritesItsFile()
         {
             Load(TwoTasks);
