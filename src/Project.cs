@@ -226,22 +226,22 @@ namespace TimeTrax_2_3
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(FileName);
-            XmlNodeList nodes = doc.SelectNodes("//project");
+            XmlNodeList projectNodes = doc.SelectNodes("//project");
             // If there are several project elements, the last name wins.
-            foreach (XmlNode node in nodes)
+            foreach (XmlNode node in projectNodes)
             {
                 string name = node.Attributes["name"].Value;
                 Instance.ProjectName = name;
             }
-            XmlNodeList Projnodes = doc.SelectNodes("//task");
-            foreach (XmlNode node in Projnodes)
+            XmlNodeList taskNodes = doc.SelectNodes("//task");
+            foreach (XmlNode node in taskNodes)
             {
                 int id = int.Parse(node.Attributes["id"].Value);
-                string taxk_name = node.Attributes["name"].Value;
-                Tasks.AddTask(id, taxk_name);
+                string taskName = node.Attributes["name"].Value;
+                Tasks.AddTask(id, taskName);
             }
-            XmlNodeList nodes2 = doc.SelectNodes("//entry");
-            foreach (XmlNode node in nodes2)
+            XmlNodeList entryNodes = doc.SelectNodes("//entry");
+            foreach (XmlNode node in entryNodes)
             {
                 Entry newEntry = new Entry();
                 // Every child node of an entry is read as a track, so one without start, end and

@@ -66,8 +66,8 @@ namespace TimeTrax_2_3
             // this, items would be added twice.
             menu.MenuItems.Clear();
             TasksMenu.MenuItems.Clear();
-            MenuItem newTaskItem = new MenuItem("New Project...", new System.EventHandler(NewProjectWindow));
-            MenuItem openTaskItem = new MenuItem("Open Project...", new System.EventHandler(OpenProjectWindow));
+            MenuItem newProjectItem = new MenuItem("New Project...", new System.EventHandler(NewProjectWindow));
+            MenuItem openProjectItem = new MenuItem("Open Project...", new System.EventHandler(OpenProjectWindow));
             MenuItem menuItemSeparator = new MenuItem("-");
             MenuItem exitMenuItem = new MenuItem("Exit", new System.EventHandler(ExitProgram));
             MenuItem reportCenterItem = new MenuItem("Reports...", new System.EventHandler(OpenReportCenter));
@@ -76,13 +76,13 @@ namespace TimeTrax_2_3
             MenuItem stopItem = new MenuItem("Stop Timing", new System.EventHandler(StopTiming));
             foreach (string task in taskList)
             {
-                MenuItem newTaskC = new MenuItem(task, new System.EventHandler(this.TaskMenuChange));
-                TasksMenu.MenuItems.Add(newTaskC);
+                MenuItem taskItem = new MenuItem(task, new System.EventHandler(this.TaskMenuChange));
+                TasksMenu.MenuItems.Add(taskItem);
                 // Matched by text, so the checked item is the one whose name equals the current
                 // task's name exactly.
-                if (newTaskC.Text == Project.Instance.CurrentTask.Value)
+                if (taskItem.Text == Project.Instance.CurrentTask.Value)
                 {
-                    newTaskC.Checked = true;
+                    taskItem.Checked = true;
                 }
             }
             // Without a loaded project, only New, Open, a separator and Exit are shown. The task
@@ -109,8 +109,8 @@ namespace TimeTrax_2_3
                 menu.MenuItems.Add(reportCenterItem);
                 menu.MenuItems.Add(menuItemSeparator.CloneMenu());
             }
-            menu.MenuItems.Add(newTaskItem);
-            menu.MenuItems.Add(openTaskItem);
+            menu.MenuItems.Add(newProjectItem);
+            menu.MenuItems.Add(openProjectItem);
             menu.MenuItems.Add(menuItemSeparator);
             menu.MenuItems.Add(exitMenuItem);
             notifyIcon.ContextMenu = menu;
