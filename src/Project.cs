@@ -141,7 +141,7 @@ namespace TimeTrax_2_3
 
         #region ProjRelated
 
-        public List<string> setMenu()
+        public List<string> GetTaskMenu()
         {
             return Tasks.AsMenu();
         }

@@ -61,7 +61,7 @@ namespace TimeTrax_2_3
         /// </summary>
         public void setContextMenu()
         {
-            List<string> taskList = Project.Instance.setMenu();
+            List<string> taskList = Project.Instance.GetTaskMenu();
             // Both menus are fields reused on every rebuild, so they are emptied first. Without
             // this, items would be added twice.
             menu.MenuItems.Clear();

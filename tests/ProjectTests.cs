@@ -64,7 +64,7 @@ namespace TimeTrax_2_3.Tests
             Project.Instance.ReadFromFile();
 
             Assert.Equal("Caf\u00e9", Project.Instance.GetProjectName());
-            Assert.Equal(new[] { "R&D", "Design" }, Project.Instance.setMenu());
+            Assert.Equal(new[] { "R&D", "Design" }, Project.Instance.GetTaskMenu());
             Assert.Equal(2, Project.Instance.getEntries().Count);
             Assert.Equal(start, Project.Instance.getEntries()[1].GetTracks()[0].StartTime);
             Assert.Equal(new[] { TimeSpan.Parse("00:30:07"), TimeSpan.Parse("00:45:07") }, Project.Instance.TimeByTask().Values);
