@@ -67,8 +67,7 @@ namespace TimeTrax_2_3
             string buffer = "\t\t\t<entry>" + lb;
             foreach (TimeTrack t in Tracks)
             {
-                string tt = t.ToXML();
-                buffer += tt;
+                buffer += t.ToXML();
             }
             buffer += "\t\t\t</entry>" + lb;
             return buffer;

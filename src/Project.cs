@@ -230,8 +230,7 @@ namespace TimeTrax_2_3
             // If there are several project elements, the last name wins.
             foreach (XmlNode node in projectNodes)
             {
-                string name = node.Attributes["name"].Value;
-                Instance.ProjectName = name;
+                Instance.ProjectName = node.Attributes["name"].Value;
             }
             XmlNodeList taskNodes = doc.SelectNodes("//task");
             foreach (XmlNode node in taskNodes)
@@ -296,12 +295,11 @@ namespace TimeTrax_2_3
             Dictionary<int, TimeSpan> output = new Dictionary<int, TimeSpan>();
             foreach (KeyValuePair<int, TimeSpan> kvp in TaskTable)
             {
-                int taskid = kvp.Key;
                 TimeSpan taskTime = new TimeSpan(0);
                 foreach (Entry e in Entries)
                 {
                     taskTime = taskTime + e.GetTimeByTask(kvp.Key);
-                    Console.WriteLine(taskid + "--" + taskTime);
+                    Console.WriteLine(kvp.Key + "--" + taskTime);
                 }
                 output.Add(kvp.Key, taskTime);
             }
@@ -316,14 +314,12 @@ namespace TimeTrax_2_3
         public List<Entry> getEntries()
         {
             // This is the live list, so changes made by the caller reach the next save.
-            List<Entry> l = Entries;
-            return l;
+            return Entries;
         }
 
         public string GetTaskByIndex(int i)
         {
-            string t = Tasks.GetByIndex(i);
-            return t;
+            return Tasks.GetByIndex(i);
         }
         #endregion   
     }

@@ -52,9 +52,8 @@ namespace TimeTrax_2_3
 
         private bool HasTask(string n)
         {
-            string upper = string.Empty;
             // ToUpper uses the current culture.
-            upper = n.ToUpper();
+            string upper = n.ToUpper();
             foreach (KeyValuePair<int, string> kvp in Tasks) 
             {
                 if (kvp.Value.ToUpper() == upper)

@@ -137,17 +137,13 @@ namespace TimeTrax_2_3
         {
             // This is only meaningful once the track is closed, e.g. 09:00 to 10:30 gives 01:30.
             // On a running track the end is MinValue, so the span comes out negative.
-            TimeSpan changeinTime = EndTime.Subtract(StartTime);
-
-            return changeinTime;
+            return EndTime.Subtract(StartTime);
         }
 
         public TimeSpan GetTimeToNow()
         {
             // This is used for the running track and measures up to the present instant.
-            TimeSpan changeinTime = DateTime.Now.Subtract(StartTime);
-
-            return changeinTime;
+            return DateTime.Now.Subtract(StartTime);
         }
 
         #endregion
